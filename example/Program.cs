@@ -1,0 +1,15 @@
+// The start: reads key names from standard input, several to a line, and prints the display after
+// each press.
+using System;
+
+class Program
+{
+    static void Main()
+    {
+        var scene = new Scene();
+        string line;
+        while ((line = Console.ReadLine()) != null)
+            foreach (var name in line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                Console.WriteLine(scene.Press(name) ? scene.Display : "no such key: " + name);
+    }
+}
