@@ -1,5 +1,5 @@
 // The start: reads key names from standard input, several to a line, and prints the display after
-// each press.
+// each press, and [more] while the keypad of further functions is up.
 using System;
 
 class Program
@@ -10,6 +10,6 @@ class Program
         string line;
         while ((line = Console.ReadLine()) != null)
             foreach (var name in line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
-                Console.WriteLine(scene.Press(name) ? scene.Display : "no such key: " + name);
+                Console.WriteLine(scene.Press(name) ? scene.Display + (scene.Typing.MoreMenu.activeSelf ? " [more]" : "") : "no such key: " + name);
     }
 }

@@ -85,6 +85,7 @@ public class Typing : MonoBehaviour
     public int CalcCos;
     public int CalcTan;
     public int CalcPi;
+    public int CalcMore;
 
     
     // Start en el que lo primero que hace es verificar que los botones tengan un método que realiza la operación
@@ -266,6 +267,7 @@ public class Typing : MonoBehaviour
 
     public void InputMore()
     {
+        CalcMore = CalcMore + 1;
     }
     
     //Lo que hacen los calculos, le suma el numero que se escribio al numero que actualmente esta dentro de display
@@ -426,6 +428,14 @@ public class Typing : MonoBehaviour
             x = Mathf.PI;
             CurrentDisplayNumber = x;
             CalcPi = 0;
+        }
+
+        if (CalcMore == 2)
+        {
+            IsOnMore = !IsOnMore;
+            MoreMenu.SetActive(IsOnMore);
+            NormalMenu.SetActive(!IsOnMore);
+            CalcMore = 0;
         }
 
         //cuando se realiza la operacion y la misma se completa

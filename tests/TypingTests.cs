@@ -46,4 +46,15 @@ public class TypingTests
         Assert.Equal("0", Type("5 + C").Display);
         Assert.Equal("2", Type("5 + C 2 =").Display);
     }
+
+    [Fact]
+    public void MoreSwitchesTheKeypad()
+    {
+        var scene = Type("more");
+        Assert.True(scene.Typing.MoreMenu.activeSelf);
+        Assert.False(scene.Typing.NormalMenu.activeSelf);
+        scene.Press("more");
+        Assert.False(scene.Typing.MoreMenu.activeSelf);
+        Assert.True(scene.Typing.NormalMenu.activeSelf);
+    }
 }
