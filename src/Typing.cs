@@ -72,7 +72,8 @@ public class Typing : MonoBehaviour
     /// </summary>
     public int FunctonTag;
     /// <summary>
-    /// Equals was pressed; it stays set until Update finds a pending operation to resolve.
+    /// Equals was pressed; Update resolves the pending operation, if any, and clears it in the same
+    /// frame.
     /// </summary>
     public bool FunctonTag2;
     public int CalcPlus;
@@ -480,6 +481,9 @@ public class Typing : MonoBehaviour
                 FunctonTag2 = false;
                 FunctonTag = 0;
             }
+
+            // An equals press with nothing pending is spent here too.
+            FunctonTag2 = false;
         }
 
         // This runs every frame even when nothing changed. The DisplayText object must carry a

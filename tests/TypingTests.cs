@@ -23,6 +23,7 @@ public class TypingTests
     [InlineData("1 2 - 3 0 =", "-18")]
     [InlineData("1 2 * 3 0 =", "360")]
     [InlineData("1 2 / 3 0 =", "0.4")]
+    [InlineData("= 5 + 3 =", "8")]
     public void OperatorsResolveOnEqual(string keys, string display)
     {
         Assert.Equal(display, Type(keys).Display);
