@@ -397,9 +397,9 @@ public class Typing : MonoBehaviour
         if (CalcSin == 2)
         {
             x = CurrentDisplayNumber;
-            // 0.01745329252 is pi/180, which turns the displayed degrees into the radians Mathf
-            // expects. For example, 30 becomes about 0.5236 and gives a sine of 0.5.
-            x = Mathf.Sin(0.01745329252f * x);
+            // Deg2Rad turns the displayed degrees into the radians Mathf expects. For example, 30
+            // becomes about 0.5236 and gives a sine of 0.5.
+            x = Mathf.Sin(Mathf.Deg2Rad * x);
             CurrentDisplayNumber = x;
             CalcSin = 0;
         }
@@ -407,7 +407,7 @@ public class Typing : MonoBehaviour
         if (CalcCos == 2)
         {
             x = CurrentDisplayNumber;
-            x = Mathf.Cos(0.01745329252f * x);
+            x = Mathf.Cos(Mathf.Deg2Rad * x);
             CurrentDisplayNumber = x;
             CalcCos = 0;
         }
@@ -417,7 +417,7 @@ public class Typing : MonoBehaviour
             x = CurrentDisplayNumber;
             // Near 90 degrees the tangent grows very large, not infinite, because the float angle
             // is never exactly pi/2.
-            x = Mathf.Tan(0.01745329252f * x);
+            x = Mathf.Tan(Mathf.Deg2Rad * x);
             CurrentDisplayNumber = x;
             CalcTan = 0;
         }
