@@ -424,8 +424,6 @@ public class Typing : MonoBehaviour
 
         if (CalcPi == 2)
         {
-            x = CurrentDisplayNumber;
-            // The display value read just before this is discarded; pi replaces it.
             x = Mathf.PI;
             CurrentDisplayNumber = x;
             CalcPi = 0;
